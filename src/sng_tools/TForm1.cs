@@ -1,0 +1,180 @@
+namespace sng_tools;
+
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+
+[TUnitName("sng_tools")]
+public class TForm1 : TForm
+{
+    public TEdit Edit2;
+    public TEdit Edit3;
+    public TLabel Label2;
+    public TLabel Label3;
+    public TEdit Edit4;
+    public TLabel Label4;
+    public TEdit Edit5;
+    public TEdit Edit6;
+    public TEdit Edit7;
+    public TLabel Label5;
+    public TLabel Label6;
+    public TButton Button1;
+    public TEdit Edit8;
+    public TLabel Label8;
+    public TEdit Edit9;
+    public TLabel Label9;
+    public TLabel Label1;
+    public TLabel Label10;
+    public TLabel Label11;
+    public TLabel Label12;
+    public TEdit Edit1;
+    public TEdit Edit10;
+    public TEdit Edit11;
+    public TLabel Label7;
+
+    public TForm1(Component AOwner) : base(AOwner)
+    {
+    }
+
+    [TIdentifier("CreateNew")]
+    public TForm1(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(TCustomForm.__n42ae3995bb5a27f8201ec102.Default)] TCustomForm.__n42ae3995bb5a27f8201ec102 i) : base(AOwner, Dummy, i)
+    {
+    }
+
+    public void Button1Click(object Sender)
+    {
+        double v1 = 0;
+        double v2;
+        double v3;
+        double v4;
+        double v5;
+        double v6;
+        double v8 = 0;
+        double vichit;
+        double x_1;
+        double v;
+        double vichit1;
+        int n;
+        int i;
+        double x;
+        int k;
+        double ERz;
+        double VRz;
+        // Seeds the generator on every click, so each click simulates a fresh set of runs.
+        Borland.Delphi.Units.System.Randomize();
+        // Run and step counts go through StrToInt, so these fields must hold whole numbers; any
+        // other text raises an exception before any run starts.
+        double ER = Borland.Vcl.Units.SysUtils.StrToInt(Edit2.Text);
+        double VR = Borland.Vcl.Units.SysUtils.StrToInt(Edit4.Text);
+        ERz = Borland.Vcl.Units.SysUtils.StrToFloat(Edit3.Text);
+        VRz = Borland.Vcl.Units.SysUtils.StrToFloat(Edit9.Text);
+        v2 = 0;
+        vichit = 0;
+        // One pass per run; v8 and v1 take the first run's result, then keep the lowest and
+        // highest.
+        for (i = 0; i <= (ER - 1); i++)
+        {
+            x = 0;
+            vichit1 = 0;
+            for (k = 0; k <= (VR - 1); k++)
+            {
+                // Checked before this step's gain. The run is flagged once its balance, after
+                // paying k+1 costs of 1.1, falls below minus VRz costs. A run counts at most once.
+                if (x + (1.1 * VRz) < ((1 + k) * 1.1))
+                {
+                    vichit1 = 1;
+                }
+
+                // Gain chance is 0.33 raised by ERz percent, so ERz = 50 gives 0.495.
+                if (Borland.Delphi.Units.System.Random() < (0.33 * (1 + (ERz / 100))))
+                {
+                    // Random(3) yields 0, 1 or 2, so the three gains are equally likely.
+                    n = Borland.Delphi.Units.System.Random(3);
+                    switch (n)
+                    {
+                        case 0:
+                            x = x + 2;
+                            break;
+                        case 1:
+                            x = x + 3;
+                            break;
+                        case 2:
+                            x = x + 5;
+                            break;
+                    }
+                }
+            }
+
+            // Each step costs 1.1, so 100 steps cost 110.
+            x = x - (VR * 1.1);
+            if (vichit1 == 1)
+            {
+                vichit = vichit + 1;
+            }
+
+            // Each run is divided by ER, so the sum becomes the average once all runs are added.
+            v2 = v2 + (x / ER);
+            if ((i == 0) || (v8 > x))
+            {
+                v8 = x;
+            }
+
+            if ((i == 0) || (v1 < x))
+            {
+                v1 = x;
+            }
+        }
+
+        // Percent of the total cost. With VR = 100 and x = -11, this is -11 / 1.1 = -10.0.
+        v3 = v8 / (VR * 0.011);
+        v4 = v2 / (VR * 0.011);
+        v5 = v1 / (VR * 0.011);
+        // Share of flagged runs in percent; with ER = 0 this is 0/0.
+        v6 = (100 * vichit) / ER;
+        // In units of one step cost, -11 becomes -10.0. vichit1 is reused for the best value.
+        v = v8 / 1.1;
+        x_1 = v2 / 1.1;
+        vichit1 = v1 / 1.1;
+        // Fixed format with one decimal place.
+        Edit5.Text = SysUtils.FloatToStrF(v3, TFloatFormat.ffFixed, 5, 1);
+        Edit6.Text = SysUtils.FloatToStrF(v4, TFloatFormat.ffFixed, 5, 1);
+        Edit7.Text = SysUtils.FloatToStrF(v5, TFloatFormat.ffFixed, 5, 1);
+        Edit8.Text = SysUtils.FloatToStrF(v6, TFloatFormat.ffFixed, 5, 1);
+        Edit1.Text = SysUtils.FloatToStrF(v, TFloatFormat.ffFixed, 5, 1);
+        Edit10.Text = SysUtils.FloatToStrF(x_1, TFloatFormat.ffFixed, 5, 1);
+        Edit11.Text = SysUtils.FloatToStrF(vichit1, TFloatFormat.ffFixed, 5, 1);
+    }
+
+    [CLSCompliant(false)]
+    [ComVisible(false)]
+    public partial class TForm1Meta : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+    {
+        public TForm1Meta() : base()
+        {
+            this.FInstanceTypeHandle = System.Type.GetTypeFromHandle(typeof(TForm1).TypeHandle).TypeHandle;
+            this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+        }
+
+        static TForm1Meta()
+        {
+            e = new TForm1.TForm1Meta();
+            RuntimeHelpers.RunClassConstructor(typeof(TForm1).TypeHandle);
+        }
+
+        public override object __n44d8890f883820620ec58307(Component AOwner)
+        {
+            object result = new TForm1(AOwner);
+            return result;
+        }
+
+        public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(TCustomForm.__n42ae3995bb5a27f8201ec102.Default)] TCustomForm.__n42ae3995bb5a27f8201ec102 i)
+        {
+            object result = new TForm1(AOwner, Dummy, i);
+            return result;
+        }
+    }
+}
