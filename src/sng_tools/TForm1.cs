@@ -153,6 +153,8 @@ public class TForm1 : TForm
     [ComVisible(false)]
     public partial class TForm1Meta : TForm.__n5b1e0a34e8ae09a62a0eb5a3
     {
+        public static TForm1Meta e;
+
         public TForm1Meta() : base()
         {
             this.FInstanceTypeHandle = System.Type.GetTypeFromHandle(typeof(TForm1).TypeHandle).TypeHandle;
