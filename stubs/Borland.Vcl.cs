@@ -3,6 +3,8 @@ namespace Borland.Vcl;
 
 using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 public enum TFloatFormat { ffFixed }
@@ -38,11 +40,42 @@ public class TForm : TCustomForm
 {
     public TForm(Component AOwner)
     {
+        // Reads the form's view: its form file, embedded under the class's name, in Delphi's text form format.
+        var Reader = new StreamReader(GetType().Assembly.GetManifestResourceStream(GetType().Name + ".nfm"));
+        Reader.ReadLine();
+        object Target = this;
+        for (string Line; (Line = Reader.ReadLine()?.Trim()) != null;)
+        {
+            string[] Words = Line.Split(new[] { ' ' }, 3);
+            if (Words[0] == "end")
+                Target = this;
+            else if (Words[0] == "object")
+            {
+                var Control = (Control)Activator.CreateInstance(typeof(TForm).Assembly.GetType("Borland.Vcl." + Words[2]));
+                Controls.Add(Control);
+                GetType().GetField(Words[1].TrimEnd(':')).SetValue(this, Control);
+                Target = Control;
+            }
+            else
+            {
+                var Property = Target.GetType().GetProperty(Words[0]);
+                string Value = Words[2].Trim('\'');
+                Property.SetValue(Target, typeof(Delegate).IsAssignableFrom(Property.PropertyType)
+                    ? Delegate.CreateDelegate(Property.PropertyType, this, Value)
+                    : Convert.ChangeType(Value, Property.PropertyType));
+            }
+        }
     }
 
     public TForm(Component AOwner, int Dummy, TCustomForm.__n42ae3995bb5a27f8201ec102 i)
     {
     }
+
+    public string Caption { get => Text; set => Text = value; }
+
+    public int ClientWidth { get => ClientSize.Width; set => ClientSize = new Size(value, ClientHeight); }
+
+    public int ClientHeight { get => ClientSize.Height; set => ClientSize = new Size(ClientWidth, value); }
 
     public class __n5b1e0a34e8ae09a62a0eb5a3
     {
