@@ -1,7 +1,6 @@
 namespace sng_project.Units;
 
 using System;
-using Borland.Vcl;
 using Borland.Vcl.Units;
 using sng_tools;
 
@@ -11,13 +10,11 @@ public sealed class sng_project
     public static void Main()
     {
         Forms.Application.Initialize();
-        TApplication application = Forms.Application;
-        // CreateForm builds TForm1 through this metaclass instance and fills form by reference,
+        // CreateForm builds TForm1 through its metaclass instance and fills form by reference,
         // which is then stored in Form1.
-        TForm1.TForm1Meta e = TForm1.TForm1Meta.e;
-        object form = global::sng_tools.Units.sng_tools.Form1;
-        application.CreateForm(e, ref form);
-        global::sng_tools.Units.sng_tools.Form1 = form as TForm1;
+        object form = sng_tools.Units.sng_tools.Form1;
+        Forms.Application.CreateForm(TForm1.TForm1Meta.e, ref form);
+        sng_tools.Units.sng_tools.Form1 = form as TForm1;
 
         Forms.Application.Run();
     }
