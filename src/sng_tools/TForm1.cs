@@ -155,28 +155,26 @@ public class TForm1 : TForm
     {
         public static TForm1Meta e;
 
-        public TForm1Meta() : base()
+        public TForm1Meta()
         {
-            this.FInstanceTypeHandle = System.Type.GetTypeFromHandle(typeof(TForm1).TypeHandle).TypeHandle;
+            this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;
             this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
         }
 
         static TForm1Meta()
         {
-            e = new TForm1.TForm1Meta();
+            e = new TForm1Meta();
             RuntimeHelpers.RunClassConstructor(typeof(TForm1).TypeHandle);
         }
 
         public override object __n44d8890f883820620ec58307(Component AOwner)
         {
-            object result = new TForm1(AOwner);
-            return result;
+            return new TForm1(AOwner);
         }
 
         public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(TCustomForm.__n42ae3995bb5a27f8201ec102.Default)] TCustomForm.__n42ae3995bb5a27f8201ec102 i)
         {
-            object result = new TForm1(AOwner, Dummy, i);
-            return result;
+            return new TForm1(AOwner, Dummy, i);
         }
     }
 }
