@@ -20,12 +20,12 @@ public class TForm1Tests
         return (TForm1)form;
     }
 
-    static string[] Run(string Runs, string Steps, string Raise, string Stop)
+    static string[] Run(string Runs, string Steps, string ChanceRaise, string StopLevel)
     {
         Form1.Edit2.Text = Runs;
         Form1.Edit4.Text = Steps;
-        Form1.Edit3.Text = Raise;
-        Form1.Edit9.Text = Stop;
+        Form1.Edit3.Text = ChanceRaise;
+        Form1.Edit9.Text = StopLevel;
         Form1.Button1.PerformClick();
         return new[] { Form1.Edit5.Text, Form1.Edit6.Text, Form1.Edit7.Text, Form1.Edit8.Text, Form1.Edit1.Text, Form1.Edit10.Text, Form1.Edit11.Text };
     }

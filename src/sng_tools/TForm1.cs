@@ -47,50 +47,51 @@ public class TForm1 : TForm
 
     public void Button1Click(object Sender)
     {
-        double v1 = 0;
-        double v2;
-        double v3;
-        double v4;
-        double v5;
-        double v6;
-        double v8 = 0;
-        double vichit;
-        double x_1;
-        double v;
-        double vichit1;
+        double Best = 0;
+        double Average;
+        double WorstPercent;
+        double AveragePercent;
+        double BestPercent;
+        double BelowStopPercent;
+        double Worst = 0;
+        double RunsBelowStop;
+        double AverageInSteps;
+        double WorstInSteps;
+        double BelowStop;
+        double BestInSteps;
         int n;
         int i;
         double x;
         int k;
-        double ERz;
-        double VRz;
+        double ChanceRaise;
+        double StopLevel;
         // Seeds the generator on every click, so each click simulates a fresh set of runs.
         Borland.Delphi.Units.System.Randomize();
         // Run and step counts go through StrToInt, so these fields must hold whole numbers; any
         // other text raises an exception before any run starts.
-        double ER = Borland.Vcl.Units.SysUtils.StrToInt(Edit2.Text);
-        double VR = Borland.Vcl.Units.SysUtils.StrToInt(Edit4.Text);
-        ERz = Borland.Vcl.Units.SysUtils.StrToFloat(Edit3.Text);
-        VRz = Borland.Vcl.Units.SysUtils.StrToFloat(Edit9.Text);
-        v2 = 0;
-        vichit = 0;
-        // One pass per run; v8 and v1 take the first run's result, then keep the lowest and
+        double Runs = SysUtils.StrToInt(Edit2.Text);
+        double Steps = SysUtils.StrToInt(Edit4.Text);
+        ChanceRaise = SysUtils.StrToFloat(Edit3.Text);
+        StopLevel = SysUtils.StrToFloat(Edit9.Text);
+        Average = 0;
+        RunsBelowStop = 0;
+        // One pass per run; Worst and Best take the first run's result, then keep the lowest and
         // highest.
-        for (i = 0; i <= (ER - 1); i++)
+        for (i = 0; i <= (Runs - 1); i++)
         {
             x = 0;
-            vichit1 = 0;
-            for (k = 0; k <= (VR - 1); k++)
+            BelowStop = 0;
+            for (k = 0; k <= (Steps - 1); k++)
             {
                 // Checked before this step's gain. The run is flagged once its balance, after
-                // paying k+1 costs of 1.1, falls below minus VRz costs. A run counts at most once.
-                if (x + (1.1 * VRz) < ((1 + k) * 1.1))
+                // paying k+1 costs of 1.1, falls below minus StopLevel costs. A run counts at most once.
+                if (x + (1.1 * StopLevel) < ((1 + k) * 1.1))
                 {
-                    vichit1 = 1;
+                    BelowStop = 1;
                 }
 
-                // Gain chance is 0.33 raised by ERz percent, so ERz = 50 gives 0.495.
-                if (Borland.Delphi.Units.System.Random() < (0.33 * (1 + (ERz / 100))))
+                // Gain chance is 0.33 raised by ChanceRaise percent, so ChanceRaise = 50 gives 0.495.
+                if (Borland.Delphi.Units.System.Random() < (0.33 * (1 + (ChanceRaise / 100))))
                 {
                     // Random(3) yields 0, 1 or 2, so the three gains are equally likely.
                     n = Borland.Delphi.Units.System.Random(3);
@@ -110,43 +111,43 @@ public class TForm1 : TForm
             }
 
             // Each step costs 1.1, so 100 steps cost 110.
-            x = x - (VR * 1.1);
-            if (vichit1 == 1)
+            x = x - (Steps * 1.1);
+            if (BelowStop == 1)
             {
-                vichit = vichit + 1;
+                RunsBelowStop = RunsBelowStop + 1;
             }
 
-            // Each run is divided by ER, so the sum becomes the average once all runs are added.
-            v2 = v2 + (x / ER);
-            if ((i == 0) || (v8 > x))
+            // Each run is divided by Runs, so the sum becomes the average once all runs are added.
+            Average = Average + (x / Runs);
+            if ((i == 0) || (Worst > x))
             {
-                v8 = x;
+                Worst = x;
             }
 
-            if ((i == 0) || (v1 < x))
+            if ((i == 0) || (Best < x))
             {
-                v1 = x;
+                Best = x;
             }
         }
 
-        // Percent of the total cost. With VR = 100 and x = -11, this is -11 / 1.1 = -10.0.
-        v3 = v8 / (VR * 0.011);
-        v4 = v2 / (VR * 0.011);
-        v5 = v1 / (VR * 0.011);
-        // Share of flagged runs in percent; with ER = 0 this is 0/0.
-        v6 = (100 * vichit) / ER;
-        // In units of one step cost, -11 becomes -10.0. vichit1 is reused for the best value.
-        v = v8 / 1.1;
-        x_1 = v2 / 1.1;
-        vichit1 = v1 / 1.1;
+        // Percent of the total cost. With Steps = 100 and x = -11, this is -11 / 1.1 = -10.0.
+        WorstPercent = Worst / (Steps * 0.011);
+        AveragePercent = Average / (Steps * 0.011);
+        BestPercent = Best / (Steps * 0.011);
+        // Share of flagged runs in percent; with Runs = 0 this is 0/0.
+        BelowStopPercent = (100 * RunsBelowStop) / Runs;
+        // In units of one step cost, -11 becomes -10.0.
+        WorstInSteps = Worst / 1.1;
+        AverageInSteps = Average / 1.1;
+        BestInSteps = Best / 1.1;
         // Fixed format with one decimal place.
-        Edit5.Text = SysUtils.FloatToStrF(v3, TFloatFormat.ffFixed, 5, 1);
-        Edit6.Text = SysUtils.FloatToStrF(v4, TFloatFormat.ffFixed, 5, 1);
-        Edit7.Text = SysUtils.FloatToStrF(v5, TFloatFormat.ffFixed, 5, 1);
-        Edit8.Text = SysUtils.FloatToStrF(v6, TFloatFormat.ffFixed, 5, 1);
-        Edit1.Text = SysUtils.FloatToStrF(v, TFloatFormat.ffFixed, 5, 1);
-        Edit10.Text = SysUtils.FloatToStrF(x_1, TFloatFormat.ffFixed, 5, 1);
-        Edit11.Text = SysUtils.FloatToStrF(vichit1, TFloatFormat.ffFixed, 5, 1);
+        Edit5.Text = SysUtils.FloatToStrF(WorstPercent, TFloatFormat.ffFixed, 5, 1);
+        Edit6.Text = SysUtils.FloatToStrF(AveragePercent, TFloatFormat.ffFixed, 5, 1);
+        Edit7.Text = SysUtils.FloatToStrF(BestPercent, TFloatFormat.ffFixed, 5, 1);
+        Edit8.Text = SysUtils.FloatToStrF(BelowStopPercent, TFloatFormat.ffFixed, 5, 1);
+        Edit1.Text = SysUtils.FloatToStrF(WorstInSteps, TFloatFormat.ffFixed, 5, 1);
+        Edit10.Text = SysUtils.FloatToStrF(AverageInSteps, TFloatFormat.ffFixed, 5, 1);
+        Edit11.Text = SysUtils.FloatToStrF(BestInSteps, TFloatFormat.ffFixed, 5, 1);
     }
 
     [CLSCompliant(false)]
